@@ -15,8 +15,8 @@ namespace es.symetra.logistic
         {
             Console.WriteLine("Setting up the data for the train process (please wait)");
             // Set up the source Data (including splitting))
-            string path = @"C:\Users\symetra\Desktop\code_project";
-            // Each call reads path\name.csv and writes path\train\name.out, so the train folder
+            string path = args.Length > 0 ? args[0] : @"C:\Users\symetra\Desktop\code_project";
+            // Each call reads path/name.csv and writes path/train/name.out, so the train folder
             // must already exist.
             SetUpData(path, "source");
             SetUpData(path, "cross");
@@ -32,7 +32,7 @@ namespace es.symetra.logistic
         private static void SetUpData(string path, string filename)
         {
             // 1. Read the file
-            var filePath = path + "\\" + filename + ".csv";
+            var filePath = Path.Combine(path, filename + ".csv");
 
             // 2. List of non tested elements
             var lItems = new List<Elements>();
@@ -57,7 +57,7 @@ namespace es.symetra.logistic
             lItems.ForEach(item => DistanceAlgorithms.ApplyAlgorithms(item));
 
             // 4. Write the result
-            string _outfile = path + "\\train\\" + filename + ".out";
+            string _outfile = Path.Combine(path, "train", filename + ".out");
             StreamWriter sw = new StreamWriter(_outfile, false);
             // Decimal commas become dots before pipes become commas, so output remains
             // comma-separated even on cultures that format numbers with commas.
