@@ -36,7 +36,7 @@ namespace es.symetra.logistic
 
             // 2. List of non tested elements
             var lItems = new List<Elements>();
-            StreamReader reader = new StreamReader(filePath);
+            using StreamReader reader = new StreamReader(filePath);
             while (!reader.EndOfStream)
             {
                 // Expects at least three pipe-separated fields: new name, old name and a 0/1
@@ -49,8 +49,7 @@ namespace es.symetra.logistic
                     IsSame = Convert.ToInt32(items[2])
                 });
             }
-            // The reader is closed only on success; an exception while parsing leaves the file
-            // open.
+            // Closed here on success; the using declaration also closes it when parsing throws.
             reader.Close();
 
             // 3. Apply algorithms
