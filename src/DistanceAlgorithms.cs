@@ -23,7 +23,7 @@ namespace es.symetra.logistic
       #endregion
 
 
-      #region jaroofdistance algorithms
+      #region jaro-winkler algorithms
       /**
        * The Jaro-Winkler distance metric 
        **/

@@ -28,7 +28,7 @@ namespace es.symetra.logistic
 
 
 
-      #region push
+      #region distance
       public static double distance(string aString1, string aString2)
       {
          return proximity(aString1, aString2);
@@ -41,7 +41,7 @@ namespace es.symetra.logistic
 
 
 
-      #region grp
+      #region proximity
       public static double proximity(string aString1, string aString2)
       {
          int len1 = aString1.Length;

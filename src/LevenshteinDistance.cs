@@ -12,7 +12,7 @@ namespace es.symetra.logistic
 #endregion
    public static class LevenshteinDistance
    {
-      #region grp
+      #region levenshtein
       public static int Levenshtein(string a, string b)
       {
          // degenerate cases
