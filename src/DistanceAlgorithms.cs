@@ -1,5 +1,3 @@
-using es.symetra.logistic;
-
 namespace es.symetra.logistic
 {
    /// <summary>
