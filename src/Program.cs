@@ -56,8 +56,8 @@ namespace es.symetra.logistic
             lItems.ForEach(item => DistanceAlgorithms.ApplyAlgorithms(item));
 
             // 4. Write the result
-            string _outfile = Path.Combine(path, "train", filename + ".out");
-            StreamWriter sw = new StreamWriter(_outfile, false);
+            string outFile = Path.Combine(path, "train", filename + ".out");
+            StreamWriter sw = new StreamWriter(outFile, false);
             // Decimal commas become dots before pipes become commas, so output remains
             // comma-separated even on cultures that format numbers with commas.
             lItems.ForEach(item => sw.WriteLine(ManejadorCadena.BuildOutString(item, false).Replace(",", ".").Replace("|", ",")));
